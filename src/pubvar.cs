@@ -295,7 +295,7 @@ public class pubvar : MonoBehaviour {
 	};
 
 	public static int myint = TotalNumVoc + 1;
-	public static int myinttmp;
+	public static int myinttmp = myint;
 	public static int halfTotalNumVoc = TotalNumVoc / 2 - 1;
 	public static int mypicknum = 101;  //一次測驗顯示101題
 	public static int xitem = 0; //選到第xitem題.

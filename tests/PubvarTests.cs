@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -34,6 +36,46 @@ public class PubvarTests {
 
 	static void Choose(params int[] tests) {
 		for (int i = 0; i <= 6; i++) pubvar.toggleTxt[i] = Array.IndexOf(tests, i) >= 0;
+	}
+
+	[Fact]
+	public void WordBankHoldsAllTermsAndOnlyTheChosenLevel() {
+		string[,] terms = (string[,])typeof(pubvar).GetField("mathTerms", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+		pv.initMydic(1); //沒有這級別的詞
+		Assert.Equal(0, pubvar.myint);
+		pv.initMydic(0);
+		Assert.Equal(408, pubvar.myint);
+		for (int k = 0; k < 407; k++) {
+			Assert.Equal(terms[k, 0], pubvar.mydic.engword[k + 1]);
+			Assert.Equal(terms[k, 1], pubvar.mydic.chnword[k + 1]);
+			Assert.Equal(terms[k, 2], pubvar.mydic.avoiditems[k + 1]);
+		}
+	}
+
+	[Fact]
+	public void HundredQuestionsOfDifferentTargetsEachWithTheAnswerAmongFourOptions() {
+		pv.initMydic(0);
+		pv.InitMyPick();
+		HashSet<int> targets = new HashSet<int>();
+		for (int n = 0; n < 100; n++) {
+			Assert.True(pv.GenItems(false, 2));
+			int target = pubvar.myoptions[0];
+			string word = pubvar.mydic.engword[target];
+			Assert.True(targets.Add(target));
+			Assert.True(word.Length >= 6 && word != word.ToUpper());
+			Assert.Equal(target, pubvar.myoptions[pubvar.myoptions[5]]);
+			HashSet<int> options = new HashSet<int>();
+			for (int o = 1; o <= 4; o++) {
+				Assert.True(options.Add(pubvar.myoptions[o]));
+				if (o != pubvar.myoptions[5]) Assert.DoesNotContain(pubvar.mydic.engword[pubvar.myoptions[o]], pubvar.mydic.avoiditems[target]);
+			}
+		}
+		Assert.False(pv.GenItems(false, 2));
+
+		pubvar.xitem = 0;
+		pubvar.myoptions[5] = -1;
+		Assert.True(pv.GenItems(true, 0)); //PK不產生選項
+		Assert.Equal(-1, pubvar.myoptions[5]);
 	}
 
 	[Fact]
