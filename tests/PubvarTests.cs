@@ -1,8 +1,14 @@
 using System;
-using System.Diagnostics;
+using System.Collections;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
 using System.Reflection;
+using System.Threading.Tasks;
+using Microsoft.AspNetCore.Builder;
 using UnityEngine;
 using Xunit;
 
@@ -283,6 +289,35 @@ public class PubvarTests {
 		pubvar.myEngFirstNm = "Ann"; pubvar.myEngLastNm = "Lee"; pubvar.myUserName = "王小明"; pubvar.myNmFmt = format;
 		Assert.Equal(name + " 王小明", pubvar.FullName(0));
 		Assert.Equal(name + "\n王小明", pubvar.FullName(1));
+	}
+
+	[Fact]
+	public async Task ReleasingTheSeatReachesBothExamServerAddresses() {
+		IWebProxy was = HttpClient.DefaultProxy;
+		WebApplication server = ExamServer.Start("http://127.0.0.1:0");
+		try {
+			HttpClient.DefaultProxy = new WebProxy(server.Urls.First());
+			pubvar.stringOfEmail = "ann.lee@mail.example.com";
+			pubvar.atxt1 = "A1B2C3D4E5F6G7H";
+			pubvar.xusedQty = 3;
+			pubvar.yusedQtyFlag = 0;
+			ExamServer.online[pubvar.stringOfEmail] = 2;
+			IEnumerator release = pv.LoginOnline("0");
+			while (release.MoveNext()) { }
+			Assert.Equal(1, ExamServer.online[pubvar.stringOfEmail]);
+			Assert.Equal("3", ExamServer.certQty["A1B2C3D4E5F6G7H"]);
+			Assert.Equal(1, pubvar.yusedQtyFlag);
+			Assert.Equal(string.Empty, pubvar.myMsg);
+
+			await server.StopAsync(); //沒有伺服器在聽
+			pubvar.yusedQtyFlag = 0;
+			release = pv.LoginOnline("0");
+			while (release.MoveNext()) { }
+			Assert.Equal(pubvar.StrTable[88], pubvar.myMsg);
+		} finally {
+			HttpClient.DefaultProxy = was;
+			await server.DisposeAsync();
+		}
 	}
 
 	[Fact]
