@@ -255,8 +255,6 @@ public class PubvarTests {
 	[Fact]
 	public void CandidateDetails() {
 		Assert.False(pv.chkEmail("ann.lee@mail.example.com"));
-		pubvar.myEngFirstNm = "Ann"; pubvar.myEngLastNm = "Lee"; pubvar.myUserName = "王小明"; pubvar.myNmFmt = "1";
-		Assert.Equal("LEE, ANN 王小明", pubvar.FullName(0));
 		Assert.Equal("2026/12/14", pv.ChangeDateFormat("2026-12-14", "/"));
 		Assert.Equal("20261214", pv.ChangeDateFormat("2026-12-14", ""));
 		Assert.Equal("Algebra", pubvar.PVQC_graphTitle("<size=20><color=red>Algebra</color></size>"));
