@@ -18,14 +18,10 @@ public static class Example {
 
 		//出3題, 每題都選第1個選項
 		for (int n = 0; n < 3 && pv.GenItems(false, testnum); n++) {
-			int k = (testnum - 1) * (pubvar.mypicknum - 1) + pubvar.xitem - 1;
 			Console.WriteLine(pubvar.StrTable[45] + pubvar.xitem + pubvar.StrTable[87] + " " + pubvar.mydic.engword[pubvar.myoptions[0]]);
 			for (int o = 1; o <= 4; o++)
 				Console.WriteLine("  " + o + ". " + pubvar.mydic.chnword[pubvar.myoptions[o]]);
-			pubvar.mypick.pwid[k] = pubvar.myoptions[0];
-			pubvar.mypick.youranswer[k] = "1";
-			pubvar.mypick.rightwrong[k] = (pubvar.myoptions[5] == 1);
-			pubvar.oxs[pubvar.mypick.rightwrong[k] ? 0 : 1, testnum]++;
+			pubvar.oxs[(pubvar.myoptions[5] == 1) ? 0 : 1, testnum]++; //記對錯
 			pubvar.timeRemaining -= 20;
 		}
 		GUI.Label(new Rect(0, 0, 300, 32), pv.CalTimeStr(new HHFtimer(), testnum), style);
