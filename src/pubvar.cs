@@ -927,7 +927,7 @@ public class pubvar : MonoBehaviour {
 		if (xitem < mypicknum -1 && xitem >= 0) {
 			if (myint > 2000) {
 				do {
-					j = UnityEngine.Random.Range(1, myint - 1);
+					j = UnityEngine.Random.Range(1, myint);
 					if (pk) {
 						if (mydic.avoiditems[j] != string.Empty) {
 							mydic.xused[j] = true;
@@ -940,10 +940,10 @@ public class pubvar : MonoBehaviour {
 				} while (mydic.xused[j] == true);
 			} else {
 				do {
-					j = UnityEngine.Random.Range(1, myint - 1);
+					j = UnityEngine.Random.Range(1, myint);
 					if (pk) {
 						if (mydic.avoiditems[j] != string.Empty) {
-							mydic.xused[j] = true;
+							mydic.xtxused[j] = testnum;
 						}
 					}
 					if ((mydic.engword[j].Length < 6)|| (mydic.engword[j] == mydic.engword[j].ToUpper())) {
@@ -959,19 +959,19 @@ public class pubvar : MonoBehaviour {
 			if (pk == false) {
 				
 				do {
-					j = UnityEngine.Random.Range(1, myint - 1);
+					j = UnityEngine.Random.Range(1, myint);
 				} while ((myoptions[0] == j) || 
 				         targetAvoidStr.Contains(mydic.engword[j]));
 				
 				myoptions[1] = j;
 				do {
-					j = UnityEngine.Random.Range(1, myint - 1);
+					j = UnityEngine.Random.Range(1, myint);
 				} while ((myoptions[0] == j) || (myoptions[1] == j) ||
 				         targetAvoidStr.Contains(mydic.engword[j]));
 				
 				myoptions[2] = j;
 				do {
-					j = UnityEngine.Random.Range(1, myint - 1);
+					j = UnityEngine.Random.Range(1, myint);
 				} while ((myoptions[0] == j) || (myoptions[1] == j) || (myoptions[2] == j)||
 				        targetAvoidStr.Contains(mydic.engword[j]));
 				
