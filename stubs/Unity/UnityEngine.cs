@@ -76,17 +76,14 @@ namespace UnityEngine {
 		}
 	}
 
-	public enum RuntimePlatform { WindowsPlayer, OSXPlayer, LinuxPlayer, IPhonePlayer, Android }
+	public enum RuntimePlatform { OSXPlayer, LinuxPlayer, IPhonePlayer, Android }
 
 	public static class Application {
 		public static string loadedLevelName;
 
+		//pubvar 對其他桌面平台一視同仁
 		public static RuntimePlatform platform {
-			get {
-				if (OperatingSystem.IsWindows()) return RuntimePlatform.WindowsPlayer;
-				if (OperatingSystem.IsMacOS()) return RuntimePlatform.OSXPlayer;
-				return RuntimePlatform.LinuxPlayer;
-			}
+			get { return OperatingSystem.IsMacOS() ? RuntimePlatform.OSXPlayer : RuntimePlatform.LinuxPlayer; }
 		}
 
 		public static string dataPath { get { return AppContext.BaseDirectory.Replace('\\', '/') + "Data"; } }
