@@ -377,7 +377,7 @@ public class pubvar : MonoBehaviour {
 	public static float baseW = 1024;
 	public static float baseH = 768;
 	
-	public static  float deltaW = ((float)Screen.width - baseW)/2;  //若不等於0,表示是寬螢幕.
+	public static  float deltaW = (Screen.width - baseW)/2;  //若不等於0,表示是寬螢幕.
 	public static string xtarget; //itemscene
 	public static string xoopt1; public static string xoopt2; public static string xoopt3; public static string xoopt4;  //供DrawWin用.
 
