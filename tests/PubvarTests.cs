@@ -28,7 +28,6 @@ public class PubvarTests {
 		for (int i = 0; i < pubvar.toggleTxt.Length; i++) pubvar.toggleTxt[i] = true;
 		pv.InitMyPick();
 		GUI.clicked = null;
-		Application.loadedLevelName = null;
 	}
 
 	//執行draw, 傳回GUI替身寫出的行
@@ -163,26 +162,22 @@ public class PubvarTests {
 	[Fact]
 	public void ButtonTextAndNextSceneFollowTheChosenTests() {
 		Assert.Equal(pubvar.StrTable[41], pv.CngBtnTxt(2));
-		pv.JmpNxtTstScn(2, style);
-		Assert.Null(Application.loadedLevelName);
+		Assert.DoesNotContain("LoadLevel", Drawn(() => pv.JmpNxtTstScn(2, style)));
 
 		pubvar.xEnd = true;
 		pubvar.MyMsgBox = true;
 		Choose(2, 4);
 		string lines = Drawn(() => Assert.Equal(pubvar.StrTable[42], pv.CngBtnTxt(2)));
 		Assert.Contains("Label: " + pubvar.StrTable[143], lines);
-		pv.JmpNxtTstScn(2, style);
-		Assert.Equal("t4Scene", Application.loadedLevelName);
+		Assert.Equal("LoadLevel: t4Scene" + Environment.NewLine, Drawn(() => pv.JmpNxtTstScn(2, style)));
 
 		Assert.Equal(pubvar.StrTable[43], pv.CngBtnTxt(4));
-		pv.JmpNxtTstScn(4, style);
-		Assert.Equal("FinalScoreScene", Application.loadedLevelName);
+		Assert.Equal("LoadLevel: FinalScoreScene" + Environment.NewLine, Drawn(() => pv.JmpNxtTstScn(4, style)));
 		Assert.Equal(pubvar.StrTable[43], pv.CngBtnTxt(6));
 
 		pubvar.xEnd = false;
 		pubvar.MyYesBtn = true; //停止測驗並回答「是」
-		pv.JmpNxtTstScn(2, style);
-		Assert.Equal("t4Scene", Application.loadedLevelName);
+		Assert.Equal("LoadLevel: t4Scene" + Environment.NewLine, Drawn(() => pv.JmpNxtTstScn(2, style)));
 		Assert.False(pubvar.MyYesBtn);
 	}
 

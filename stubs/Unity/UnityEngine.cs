@@ -79,8 +79,6 @@ namespace UnityEngine {
 	public enum RuntimePlatform { OSXPlayer, LinuxPlayer, IPhonePlayer, Android }
 
 	public static class Application {
-		public static string loadedLevelName;
-
 		//pubvar 對其他桌面平台一視同仁
 		public static RuntimePlatform platform {
 			get { return OperatingSystem.IsMacOS() ? RuntimePlatform.OSXPlayer : RuntimePlatform.LinuxPlayer; }
@@ -94,7 +92,6 @@ namespace UnityEngine {
 
 		public static void LoadLevel(string name) {
 			Console.WriteLine("LoadLevel: " + name);
-			loadedLevelName = name;
 		}
 	}
 
